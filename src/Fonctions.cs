@@ -1,0 +1,37 @@
+using System.Net.Mail;
+using System.Net;
+using UnityEngine;
+using System.Net.Security;
+public class Fonctions : MonoBehaviour
+{
+	public void TakeScreenShot()
+	{
+		ScreenCapture.CaptureScreenshot("voiture.png");
+	}
+	public void EnvoyerEmail()
+	{
+		MailMessage mail = new MailMessage();
+		mail.From = new MailAddress("votreAdresse@gmail.com");
+		mail.To.Add("autreAdresse@gmail.com");
+		mail.Subject = "Sujet email";
+		mail.Body = "Contenu de mon email";
+
+		SmtpClient smtp = new SmtpClient("smtp.gmail.com");
+		smtp.Port = 587;
+		smtp.Credentials = new NetworkCredential("votreAdresse@gmail.com", "votreMotDePasse") as ICredentialsByHost;
+		smtp.EnableSsl = true;
+		// Accepts the certificate only when there are no policy errors; this callback is
+		// process-wide and affects every later TLS connection.
+		ServicePointManager.ServerCertificateValidationCallback = delegate (object s, System.Security.Cryptography.X509Certificates.X509Certificate certificate, System.Security.Cryptography.X509Certificates.X509Chain chain, SslPolicyErrors sslPolicyErrors)
+		{ return sslPolicyErrors == SslPolicyErrors.None; };
+		smtp.Send(mail);
+		Debug.Log("success");
+	}
+	public void AcheterVoiture()
+	{
+		// Fails if no object named "Dropdown" exists or it lacks ChangeMotor.
+		string modele = GameObject.Find("Dropdown").GetComponent<ChangeMotor>().modele;
+		// The value is appended unescaped, so its space goes into the URL as is.
+		Application.OpenURL("http://store.example/voiture1?moteur=" + modele);
+	}
+}
