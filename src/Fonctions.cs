@@ -4,6 +4,8 @@ using UnityEngine;
 using System.Net.Security;
 public class Fonctions : MonoBehaviour
 {
+	/// <summary>The mail server, set in the scene.</summary>
+	public string serveurSmtp = "smtp.gmail.com";
 	public void TakeScreenShot()
 	{
 		ScreenCapture.CaptureScreenshot("voiture.png");
@@ -16,7 +18,7 @@ public class Fonctions : MonoBehaviour
 		mail.Subject = "Sujet email";
 		mail.Body = "Contenu de mon email";
 
-		SmtpClient smtp = new SmtpClient("smtp.gmail.com");
+		SmtpClient smtp = new SmtpClient(serveurSmtp);
 		smtp.Port = 587;
 		smtp.Credentials = new NetworkCredential("votreAdresse@gmail.com", "votreMotDePasse") as ICredentialsByHost;
 		smtp.EnableSsl = true;
