@@ -12,15 +12,15 @@ public class Fonctions : MonoBehaviour
 	}
 	public void EnvoyerEmail()
 	{
-		MailMessage mail = new MailMessage();
+		using MailMessage mail = new MailMessage();
 		mail.From = new MailAddress("votreAdresse@gmail.com");
 		mail.To.Add("autreAdresse@gmail.com");
 		mail.Subject = "Sujet email";
 		mail.Body = "Contenu de mon email";
 
-		SmtpClient smtp = new SmtpClient(serveurSmtp);
+		using SmtpClient smtp = new SmtpClient(serveurSmtp);
 		smtp.Port = 587;
-		smtp.Credentials = new NetworkCredential("votreAdresse@gmail.com", "votreMotDePasse") as ICredentialsByHost;
+		smtp.Credentials = new NetworkCredential("votreAdresse@gmail.com", System.Environment.GetEnvironmentVariable("MOT_DE_PASSE_SMTP")) as ICredentialsByHost;
 		smtp.EnableSsl = true;
 		// Accepts the certificate only when there are no policy errors; this callback is
 		// process-wide and affects every later TLS connection.
@@ -33,7 +33,6 @@ public class Fonctions : MonoBehaviour
 	{
 		// Fails if no object named "Dropdown" exists or it lacks ChangeMotor.
 		string modele = GameObject.Find("Dropdown").GetComponent<ChangeMotor>().modele;
-		// The value is appended unescaped, so its space goes into the URL as is.
-		Application.OpenURL("http://store.example/voiture1?moteur=" + modele);
+		Application.OpenURL("http://store.example/voiture1?moteur=" + WebUtility.UrlEncode(modele));
 	}
 }

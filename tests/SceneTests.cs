@@ -44,7 +44,7 @@ public class SceneTests {
 
 	[Fact]
 	public void AcheterVoiture() {
-		Assert.Contains("http://store.example/voiture1?moteur=110 ch", Jouer("moteur 2\nacheter"));
+		Assert.Contains("http://store.example/voiture1?moteur=110+ch", Jouer("moteur 2\nacheter"));
 	}
 
 	[Fact]
