@@ -20,7 +20,7 @@ public class Fonctions : MonoBehaviour
 
 		using SmtpClient smtp = new SmtpClient(serveurSmtp);
 		smtp.Port = 587;
-		smtp.Credentials = new NetworkCredential("votreAdresse@gmail.com", System.Environment.GetEnvironmentVariable("MOT_DE_PASSE_SMTP")) as ICredentialsByHost;
+		smtp.Credentials = new NetworkCredential("votreAdresse@gmail.com", System.Environment.GetEnvironmentVariable("MOT_DE_PASSE_SMTP"));
 		smtp.EnableSsl = true;
 		// Accepts the certificate only when there are no policy errors; this callback is
 		// process-wide and affects every later TLS connection.
